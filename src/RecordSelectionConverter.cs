@@ -14,10 +14,10 @@ namespace XamDataGridActiveItem
         {
             // Expects values[1] to be a DataRecordPresenter; anything else makes the cast yield
             // null and this line throw.
-            if (((values[1] as Infragistics.Windows.DataPresenter.DataRecordPresenter).Record is DataRecord) &&
-                ((values[1] as Infragistics.Windows.DataPresenter.DataRecordPresenter).Record as DataRecord).DataItem != null)
+            if (((values[1] as DataRecordPresenter).Record is DataRecord) &&
+                ((values[1] as DataRecordPresenter).Record as DataRecord).DataItem != null)
             {
-                Infragistics.Windows.DataPresenter.DataRecordPresenter dataRec = values[1] as Infragistics.Windows.DataPresenter.DataRecordPresenter;
+                DataRecordPresenter dataRec = values[1] as DataRecordPresenter;
                 // Expects values[0] to be a boxed bool; a null or other type throws here.
                 if ((bool)values[0])
                     dataRec.Record.IsSelected = true;
